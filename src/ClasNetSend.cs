@@ -85,9 +85,8 @@ namespace UserNetSend
 				StreamReader sr = new StreamReader(fs);
 				int read  = sr.ReadBlock(buff,0,buffsize);
 				Console.Write("Total Bytes Read = "+read+"\n");
-				// The string is built from the whole 10240-char buffer, so longer output is cut
-				// off and shorter output is followed by '\0' chars.
-				filereadbuf =new string(buff);
+				// Only the chars read are kept; output longer than 10240 chars is cut off.
+				filereadbuf =new string(buff,0,read);
 				sr.Close();
 			
 				return true;
