@@ -6,10 +6,6 @@
 # is put in place only when the command has ended, since NetSendReadOUT reads it at once.
 bat=$(printf '%s' "$0" | sed 's|/\([^/]*\)$|\\\1|')
 line=$(head -n 1 "$bat" | tr -d '\r')
-case $line in
-*'>'*) ;;
-*) exec sh -c "$line" ;;
-esac
 out=$(printf '%s' "${line##*>}" | sed 's/^ *//; s/ *$//')
 sh -c "${line%>*}" > "$out.tmp"
 mv "$out.tmp" "$out"
