@@ -500,7 +500,8 @@ namespace UserNetSend
 
 		private void buttonAbout_Click(object sender, System.EventArgs e)
 		{
-			new FormAbout().ShowDialog(this);
+			using(FormAbout about = new FormAbout())
+				about.ShowDialog(this);
 		}
 	}
 }
