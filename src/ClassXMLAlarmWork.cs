@@ -16,8 +16,8 @@ namespace UserNetSend
 
 		/// <summary>
 		/// Fills one list item per alarm: the date as text, then time, description and ID subitems.
-		/// Edits and deletes look rows up by that ID. Any error is swallowed, which can leave the
-		/// list partly filled.
+		/// Edits and deletes look rows up by that ID. An error, such as an unreadable file, is shown
+		/// in a message box.
 		/// </summary>
 		public static void LoadAlarmFromXML(ListView listToFill)
 		{
@@ -40,7 +40,8 @@ namespace UserNetSend
 				
 				}
 			}
-			catch{}
+			catch(Exception x)
+			{	MessageBox.Show("The alarms could not be loaded: " + x.Message);	}
 		}
 
 		public static void NewAlarmToXML(string date,string time,string desc)
@@ -102,7 +103,7 @@ namespace UserNetSend
 		/// </summary>
 		public static bool checkAlarmToXML()
 		{
-			ClassFileSystem.CheckFileExists();
+			try{ ClassFileSystem.CheckFileExists(); } catch{ return false; }
 			if(DateTime.Now.Second > 0)	return false;
 
 			bool ret=false;

@@ -15,7 +15,7 @@ namespace UserNetSend
 
 		/// <summary>
 		/// The built-in commands are added first, then each favourite's name from the file in row
-		/// order. Any error is swallowed, which can leave only part of the list.
+		/// order. An error, such as an unreadable file, is shown in a message box.
 		/// </summary>
 		public static void LoadNotesFromXML(ComboBox comboBoxRun)
 		{
@@ -42,7 +42,8 @@ namespace UserNetSend
 					comboBoxRun.Items.Add(strInsert);
 				}
 			}
-			catch{}
+			catch(System.Exception x)
+			{	MessageBox.Show("The favourites could not be loaded: " + x.Message);	}
 		}
 
 		/// <summary>

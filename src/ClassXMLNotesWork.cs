@@ -37,7 +37,8 @@ namespace UserNetSend
 	
 				}
 			}
-			catch{}
+			catch(Exception x)
+			{	MessageBox.Show("The notes could not be loaded: " + x.Message);	}
 		}
 
 		/// <summary>

@@ -117,6 +117,9 @@ namespace UserNetSend.Tests
 			Assert.True(ClassXMLAlarmWork.checkAlarmToXML());
 			while(DateTime.Now.Second == 0)	Thread.Sleep(20);
 			Assert.False(ClassXMLAlarmWork.checkAlarmToXML());
+			// An unreadable file makes no alarm due and does not throw out of the timer's tick.
+			File.WriteAllText(ClassDataSetStructur.APP_FILE_NAME, "<NewDataSet><ALARM>");
+			Assert.False(ClassXMLAlarmWork.checkAlarmToXML());
 		}
 
 		[Fact]
