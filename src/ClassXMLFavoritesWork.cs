@@ -17,7 +17,7 @@ namespace UserNetSend
 		/// The built-in commands are added first, then each favourite's name from the file in row
 		/// order. An error, such as an unreadable file, is shown in a message box.
 		/// </summary>
-		public static void LoadNotesFromXML(ComboBox comboBoxRun)
+		public static void LoadFavoritesFromXML(ComboBox comboBoxRun)
 		{
 			try
 			{	
@@ -50,7 +50,7 @@ namespace UserNetSend
 		/// Adds the row without reloading the file first, so the FAVORITES table must already have
 		/// been loaded. Description and note are always stored as "1".
 		/// </summary>
-		public static bool NewPostItToXML(string name)
+		public static bool NewFavoriteToXML(string name)
 		{
 			DataRow myRow = ClassDataSetStructur.dsNetSend.Tables[ClassDataSetStructur.TABLE_FAVORITES_NAME].NewRow();
 			myRow[ClassDataSetStructur.TABLE_COLUMNS_FAVORITES_NAME] =name;
@@ -68,7 +68,7 @@ namespace UserNetSend
 		/// Removes only the first row whose name, description and note all match exactly, then
 		/// saves. Does not reload first. Returns false if nothing matches.
 		/// </summary>
-		public static bool DeletePostItToXML(string name,string desc,string note)
+		public static bool DeleteFavoriteToXML(string name,string desc,string note)
 		{
 			for(int i=0;i<ClassDataSetStructur.dsNetSend.Tables[ClassDataSetStructur.TABLE_FAVORITES_NAME].Rows.Count;i++)				
 			{

@@ -401,7 +401,7 @@ namespace UserNetSend
 
 		private void FormMain_Load(object sender, System.EventArgs e)
 		{
-			ClassXMLFavoritesWork.LoadNotesFromXML(comboBoxRun);
+			ClassXMLFavoritesWork.LoadFavoritesFromXML(comboBoxRun);
 			ClassXMLNotesWork.LoadNotesFromXML(listViewNotes);
 			ClassXMLAlarmWork.LoadAlarmFromXML(listViewAlarm);
 		}
@@ -414,8 +414,8 @@ namespace UserNetSend
 
 		private void buttonAdd_Click(object sender, System.EventArgs e)
 		{
-			ClassXMLFavoritesWork.NewPostItToXML(comboBoxRun.Text);
-			ClassXMLFavoritesWork.LoadNotesFromXML(comboBoxRun);
+			ClassXMLFavoritesWork.NewFavoriteToXML(comboBoxRun.Text);
+			ClassXMLFavoritesWork.LoadFavoritesFromXML(comboBoxRun);
 		}
 
 		/// <summary>
@@ -423,8 +423,8 @@ namespace UserNetSend
 		/// </summary>
 		private void buttonRemove_Click(object sender, System.EventArgs e)
 		{
-			bool removed = ClassXMLFavoritesWork.DeletePostItToXML(comboBoxRun.Text, "1", "1");
-			ClassXMLFavoritesWork.LoadNotesFromXML(comboBoxRun);
+			bool removed = ClassXMLFavoritesWork.DeleteFavoriteToXML(comboBoxRun.Text, "1", "1");
+			ClassXMLFavoritesWork.LoadFavoritesFromXML(comboBoxRun);
 			if(!removed)
 				MessageBox.Show(this, "\"" + comboBoxRun.Text + "\" is not a favourite.");
 		}

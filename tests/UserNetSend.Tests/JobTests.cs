@@ -60,14 +60,14 @@ namespace UserNetSend.Tests
 		public void FavouritesAreAddedAndRemoved()
 		{
 			ComboBox combo = new ComboBox();
-			ClassXMLFavoritesWork.LoadNotesFromXML(combo);
+			ClassXMLFavoritesWork.LoadFavoritesFromXML(combo);
 			int builtIn = combo.Items.Count;
-			ClassXMLFavoritesWork.NewPostItToXML("uname -a");
-			ClassXMLFavoritesWork.LoadNotesFromXML(combo);
+			ClassXMLFavoritesWork.NewFavoriteToXML("uname -a");
+			ClassXMLFavoritesWork.LoadFavoritesFromXML(combo);
 			Assert.Equal("uname -a", combo.Items[builtIn]);
-			Assert.True(ClassXMLFavoritesWork.DeletePostItToXML("uname -a", "1", "1"));
-			Assert.False(ClassXMLFavoritesWork.DeletePostItToXML("uname -a", "1", "1"));
-			ClassXMLFavoritesWork.LoadNotesFromXML(combo);
+			Assert.True(ClassXMLFavoritesWork.DeleteFavoriteToXML("uname -a", "1", "1"));
+			Assert.False(ClassXMLFavoritesWork.DeleteFavoriteToXML("uname -a", "1", "1"));
+			ClassXMLFavoritesWork.LoadFavoritesFromXML(combo);
 			Assert.Equal(builtIn, combo.Items.Count);
 		}
 
