@@ -66,8 +66,8 @@ namespace UserNetSend
 		{
 			try
 			{
-				bool red=false;
-				while(!red){	red = readfile(); }
+				bool read=false;
+				while(!read){	read = readfile(); }
 				deleteFiles();
 				return filereadbuf;
 			}

@@ -106,7 +106,6 @@ namespace UserNetSend
 			try{ ClassFileSystem.CheckFileExists(); } catch{ return false; }
 			if(DateTime.Now.Second > 0)	return false;
 
-			bool ret=false;
 			try
 			{
 
@@ -118,12 +117,12 @@ namespace UserNetSend
 
 				for(int i=0;i<ClassDataSetStructur.dsNetSend.Tables[ClassDataSetStructur.TABLE_ALARM_NAME].Rows.Count;i++)
 				{							
-					string ttime = ClassDataSetStructur.dsNetSend.Tables[ClassDataSetStructur.TABLE_ALARM_NAME].Rows[i][ClassDataSetStructur.TABLE_COLUMNS_ALARM_TIME].ToString();
-					if(ttime.Trim() == time.Trim())	return true;
+					string alarmTime = ClassDataSetStructur.dsNetSend.Tables[ClassDataSetStructur.TABLE_ALARM_NAME].Rows[i][ClassDataSetStructur.TABLE_COLUMNS_ALARM_TIME].ToString();
+					if(alarmTime.Trim() == time.Trim())	return true;
 				}
 			}
 			catch{}
-			return ret;
+			return false;
 		}
 
 
